@@ -197,14 +197,10 @@ public class MapManagerR {
 
     public int getZombieModeMap(int level)
     {
-        // This cycles every 10 levels, so levels 1 and 11 both give slot 0. Level 0 or below gives
-        // a negative remainder and indexes out of range.
-        int curLevel = (level - 1) % 10;
-        // This local shadows the curMapIndex property, so the current map is left unchanged.
-        int curMapIndex = mapMaping[curLevel];
-
-        // The result is one-based. For example, level 1 gives mapMaping[0] = 9 and returns 10.
-        return curMapIndex + 1;
+        // This cycles through the 10 entries of mapMaping, so levels 1 and 11 both give slot 0.
+        // Level 0 or below gives a negative remainder and indexes out of range. The result is
+        // one-based. For example, level 1 gives mapMaping[0] = 9 and returns 10.
+        return mapMaping[(level - 1) % mapMaping.Length] + 1;
     }
 
 }
