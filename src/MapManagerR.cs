@@ -9,7 +9,7 @@ public class MapManagerR {
 
     public ArrayList maps = new ArrayList();
 
-    private int curMapIndex1 = 3;
+    private int curMapIndexValue = 3;
 
     public bool[] posPlayerAtUpMap1 = { false, true, false, true, false, true, false, true, true, 
                                  true, true, true, false, false, false, true,
@@ -54,8 +54,8 @@ public class MapManagerR {
 
     public int curMapIndex
     {
-        get { return curMapIndex1; }
-        set { curMapIndex1 = value; }
+        get { return curMapIndexValue; }
+        set { curMapIndexValue = value; }
     }
 
     public void SetCurMapIndex(int cmi)
